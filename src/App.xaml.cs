@@ -46,7 +46,7 @@ namespace CyteDex
                     // The single filter from the arguments becomes a one-element Where array.
                     var transImport = new TransImport(usUniConnectionInfo) { Where = new[] { transImportArgs.Where } };
                     var window = new TransImportGUI(usUniConnectionInfo, transImport);
-                    window.Show();
+                    window.ShowDialog();
                 }
             }
             catch (Exception ex)
