@@ -1,6 +1,5 @@
 using Fennotor.Common.Utils;
 using Fennotor.Connections.USInterop;
-using CyteDex;
 using CyteDex.GUI;
 using CyteDex.Utils;
 using System;
