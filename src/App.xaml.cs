@@ -34,14 +34,14 @@ namespace CyteDex
                     ComUtils.CreateObject("BComHelpLib.UsConn", out dynamic usConn);
                     // If the ProgID is not registered, usConn stays null and this call throws into
                     // the catch.
-                    dynamic obj =
+                    dynamic usConnection =
                         usConn.CreateUS_ByInfo(usConnectionInfo.DataSource, usConnectionInfo.UserID,
                             usConnectionInfo.Password,
                             4,
                             usConnectionInfo.ClientNo,
                             usConnectionInfo.ClientYear,
                             usConnectionInfo.UniUserID, 0);
-                    var usUniConnectionInfo = new USUniConnectionInfo(obj);
+                    var usUniConnectionInfo = new USUniConnectionInfo(usConnection);
                     // The single filter from the arguments becomes a one-element Where array.
                     var transImport = new TransImport(usUniConnectionInfo) { Where = new[] { transImportArgs.Where } };
                     var window = new TransImportGUI(usUniConnectionInfo, transImport);
